@@ -24,6 +24,10 @@ public class cikis_kontrol : MonoBehaviour {
 		if (Input.GetKeyDown (KeyCode.Escape) && sayac != 2) {
 			sayac++;
 			escbasildi = true;
+			// One 4-second timer for each first press.
+			if (sayac == 1) {
+				StartCoroutine ("cikis_iptal");
+			}
 		}
 
 		if (escbasildi == true && sayac == 2) {
@@ -32,9 +36,6 @@ public class cikis_kontrol : MonoBehaviour {
 
 		if (escbasildi == true && sayac == 1) {
 			cikis_bildirimi.SetActive(true);
-			// Restarted every frame while sayac is 1, so many timers run and the first to finish
-			// resets the count.
-			StartCoroutine ("cikis_iptal");
 		}
 	}
 

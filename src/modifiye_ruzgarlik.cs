@@ -643,7 +643,7 @@ public class modifiye_ruzgarlik : MonoBehaviour
         }
 
 
-        if (PlayerPrefs.GetInt("ruzgarlik") == 2)
+        if (PlayerPrefs.GetInt("ruzgarlik2") == 2)
         {
             if (PlayerPrefs.GetInt("ruzgarlik1") != 0)
             {
@@ -658,9 +658,9 @@ public class modifiye_ruzgarlik : MonoBehaviour
             {
                 PlayerPrefs.SetInt("ruzgarlik4", 1);
             }
-            if (PlayerPrefs.GetInt("ruzgarlik") != 0)
+            if (PlayerPrefs.GetInt("ruzgarlik5") != 0)
             {
-                PlayerPrefs.SetInt("ruzgarlik", 1);
+                PlayerPrefs.SetInt("ruzgarlik5", 1);
             }
         }
         if (PlayerPrefs.GetInt("ruzgarlik3") == 2)
