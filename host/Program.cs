@@ -156,7 +156,7 @@ public static class Program
     }
 
     /// <summary>The value of SCRIPT.FIELD in the scene.</summary>
-    public static object Field(string target)
+    static object Field(string target)
     {
         MonoBehaviour script = Script(target.Split('.')[0]);
         FieldInfo field = script.GetType().GetField(target.Substring(target.IndexOf('.') + 1));
