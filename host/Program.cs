@@ -145,7 +145,7 @@ public static class Program
     /// <summary>The scene's script of that name, active or not.</summary>
     public static MonoBehaviour Script(string name)
     {
-        foreach (MonoBehaviour script in Engine.objects.SelectMany(o => o.components).OfType<MonoBehaviour>())
+        foreach (MonoBehaviour script in Engine.Scripts())
         {
             if (script.GetType().Name == name)
             {
@@ -175,7 +175,7 @@ public static class Program
             IEnumerable<string> states = gameObject.components.Select(State).Where(s => s != null);
             Console.WriteLine("  " + string.Join(", ", new[] { gameObject.name, gameObject.activeSelf ? "active" : "inactive" }.Concat(states)));
         }
-        foreach (MonoBehaviour script in Engine.objects.SelectMany(o => o.components).OfType<MonoBehaviour>())
+        foreach (MonoBehaviour script in Engine.Scripts())
         {
             foreach (FieldInfo field in script.GetType().GetFields().Where(f => f.FieldType == typeof(Material)))
             {

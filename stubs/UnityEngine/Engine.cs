@@ -38,17 +38,7 @@ namespace UnityEngine
             pressed = new HashSet<KeyCode>();
             frameCount++;
             time += seconds * Time.timeScale;
-            List<MonoBehaviour> scripts = new List<MonoBehaviour>();
-            foreach (GameObject gameObject in objects)
-            {
-                foreach (Component component in gameObject.components)
-                {
-                    if (component is MonoBehaviour script)
-                    {
-                        scripts.Add(script);
-                    }
-                }
-            }
+            List<MonoBehaviour> scripts = Scripts();
             foreach (MonoBehaviour script in scripts)
             {
                 if (Runs(script) && !script.started)
@@ -80,6 +70,23 @@ namespace UnityEngine
                 }
             }
             keysDown.Clear();
+        }
+
+        /// <summary>The scripts of the scene's objects, active or not.</summary>
+        internal static List<MonoBehaviour> Scripts()
+        {
+            List<MonoBehaviour> scripts = new List<MonoBehaviour>();
+            foreach (GameObject gameObject in objects)
+            {
+                foreach (Component component in gameObject.components)
+                {
+                    if (component is MonoBehaviour script)
+                    {
+                        scripts.Add(script);
+                    }
+                }
+            }
+            return scripts;
         }
 
         static bool Runs(MonoBehaviour script)
