@@ -320,6 +320,9 @@ public class modifiye_ruzgarlik : MonoBehaviour
        
 
         ruzgarlik_no = gelen_ruzgarlik_no;
+        // A purchase's pending buton_yoket would hide the buy button of the spoiler previewed now.
+        StopCoroutine("buton_yoket");
+        satin_alma_basildi = false;
         // PlayOneShot scales its clip by the source volume. The volume assignment after it applies
         // to later playback on this source.
         source.PlayOneShot(ruzgarlik_modifiye_sesi, 1.0f);

@@ -277,6 +277,9 @@ public class modifiye_tekerlek : MonoBehaviour {
 		Destroy (source);
 		source = gameObject.AddComponent<AudioSource>();
 		teker_no = gelen_teker_no;
+		// A purchase's pending buton_yoket would hide the buy button of the set previewed now.
+		StopCoroutine ("buton_yoket");
+		satin_alma_basildi = false;
 		source.PlayOneShot(tekerlek_modifiye_sesi, 1);
 		source.volume = 1;
 		teker_kontrol ();

@@ -177,7 +177,15 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(string methodName)
         {
-            return StartCoroutine((IEnumerator)GetType().GetMethod(methodName, AnyMethod).Invoke(this, null));
+            Coroutine coroutine = StartCoroutine((IEnumerator)GetType().GetMethod(methodName, AnyMethod).Invoke(this, null));
+            coroutine.methodName = methodName;
+            return coroutine;
+        }
+
+        // Stops this script's coroutines that were started by that method's name.
+        public void StopCoroutine(string methodName)
+        {
+            Engine.coroutines.RemoveAll(coroutine => coroutine.owner == this && coroutine.methodName == methodName);
         }
 
         public Coroutine StartCoroutine(IEnumerator routine)
@@ -197,6 +205,7 @@ namespace UnityEngine
     public sealed class Coroutine
     {
         internal readonly MonoBehaviour owner;
+        internal string methodName;
         readonly IEnumerator routine;
         double resumeAt;
         int frame;
