@@ -280,7 +280,7 @@ public class modifiye : MonoBehaviour {
     void Update()
     {
         // Points are re-read every frame, so a purchase shows at once.
-        toplam_puan.text = string.Empty + PlayerPrefs.GetInt("puan");
+        toplam_puan.text = PlayerPrefs.GetInt("puan").ToString();
 
         arac_rengi_degisme_kontrol();
 
