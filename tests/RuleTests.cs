@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The rules that the jobs rest on.</summary>
+/// <summary>The rules that play rests on.</summary>
 public class RuleTests
 {
     [Fact]

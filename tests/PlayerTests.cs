@@ -2,8 +2,10 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>One test for each job of the game, each from the job's own start.</summary>
-public class JobTests
+/// <summary>
+/// One test for each thing a player does in the game, each from where the player starts it.
+/// </summary>
+public class PlayerTests
 {
     [Fact]
     public void GameStartSavesTheDefaultsAndLoadsTheGarageBehindTheLoadScreen()
